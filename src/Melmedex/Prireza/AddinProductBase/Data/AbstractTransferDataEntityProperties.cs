@@ -1,0 +1,18 @@
+using Melmedex.Prireza.AddinProductBase;
+using Melmedex.Core.Commands;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.DataObjects;
+using Melmedex.Core.DataSpecs;
+using Melmedex.Core.Project;
+using Melmedex.Core.Registry;
+using Melmedex.Core.Database;
+
+namespace Melmedex.Prireza.AddinProductBase.Data
+{
+	/// <summary>Generated entity property definition class for entity with type name='PrirezaTransferDataEntity'.</summary>
+	[System.CodeDom.Compiler.GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
+    public static class AbstractTransferDataEntityProperties
+    {
+        public const string RelativeStorageDirectory = "RelativeStorageDirectory";
+    }
+}

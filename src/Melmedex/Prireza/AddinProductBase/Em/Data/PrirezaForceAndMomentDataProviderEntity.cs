@@ -1,0 +1,35 @@
+using System;
+using Melmedex.Prireza.CoreDotNet.IO;
+using Melmedex.Prireza.CoreDotNet.FileInterchange;
+using Melmedex.Core.Data.Providers;
+using Melmedex.Core.Data.Entities;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.DataObjects;
+using Melmedex.Core.Commands;
+using Melmedex.Core.Data.Providers.Attributes;
+using Melmedex.Core.Data.Entities.Attributes;
+using Melmedex.Core.Utilities.IO;
+using Melmedex.Prireza.Core.AddinEnv;
+using Melmedex.Prireza.AddinProductBase.Data;
+
+namespace Melmedex.Prireza.AddinProductBase.Em.Data
+{
+    /**
+        * Force and Moment transfer data provider for EM solutions
+        */
+    [DataEntity(PrirezaForceAndMomentDataObjectEntityReader.TypeString,
+        Usage = Melmedex.Core.DataSpecs.SpecUsage.NEVER,
+        Exposure = Melmedex.Core.DataSpecs.ExposureLevel.WORKBENCH)]
+    public class PrirezaForceAndMomentDataProviderEntity : EMSolutionOutputDataProviderEntity
+    {
+        /// <summary>
+        /// Create new Prireza Force and Moment Output Data Object
+        /// </summary>
+        /// <param name="name">name on Wb tree</param>
+        /// <param name="container">container of this entity</param>
+        public PrirezaForceAndMomentDataProviderEntity(string name, DataObjectContainer container)
+            : base(name, container)
+        {
+        }
+    }
+}

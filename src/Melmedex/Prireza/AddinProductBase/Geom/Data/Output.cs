@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using Melmedex.Prireza.Core.AddinEnv;
+using Melmedex.Prireza.AddinProductBase.Data;
+using Melmedex.Prireza.AddinProductBase.Data.Interfaces;
+using Melmedex.Core.Data.Entities;
+using Melmedex.Core.Data.Providers;
+using Melmedex.Core.Commands;
+using Melmedex.Prireza.CoreDotNet.FileInterchange;
+using Melmedex.Core.Utilities.IO;
+using Melmedex.Prireza.CoreDotNet.IO;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.DataObjects;
+using Melmedex.Core.DataModel.ProjectSystem;
+
+namespace Melmedex.Prireza.AddinProductBase.Geom.Data
+{
+	[System.CodeDom.Compiler.GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
+	public class PrirezaGeometryDataEntityReader
+	{
+		protected readonly DataReference _entity;
+		readonly IReadDataModel _project;
+
+		public const string TypeString = "PrirezaGeometryData";
+
+		public PrirezaGeometryDataEntityReader(DataReference entityReference, IReadDataModel project)
+		{
+			if (entityReference.Type != TypeString)
+				throw new ArgumentException("entityReference",
+					"Expected entity of type PrirezaGeometryData, got " + entityReference.DataIdentifier);
+
+			_entity = entityReference;
+			_project = project;
+		}
+
+
+		public string PrirezaGeometryAcisRelativePath
+		{
+			get
+			{
+				return  (string) _project.GetProperty(_entity, "PrirezaGeometryAcisRelativePath");
+			}
+		}
+		
+		public string PrirezaGeometryMetadataRelativePath
+		{
+			get
+			{
+				return  (string) _project.GetProperty(_entity, "PrirezaGeometryMetadataRelativePath");
+			}
+		}
+		
+		public string PrirezaGeometryFileRelativePath
+		{
+			get
+			{
+				return  (string) _project.GetProperty(_entity, "PrirezaGeometryFileRelativePath");
+			}
+		}
+
+		public static string GetPrirezaGeometryAcisRelativePath(DataReference entity, IReadDataModel project)
+		{
+			return new PrirezaGeometryDataEntityReader(entity, project).PrirezaGeometryAcisRelativePath;
+		}
+
+		public static void SetPrirezaGeometryAcisRelativePath(DataReference entity, string PrirezaGeometryAcisRelativePath, Project project)
+		{
+			new PrirezaGeometryDataEntityWriter(entity, project).PrirezaGeometryAcisRelativePath = PrirezaGeometryAcisRelativePath;
+		}
+
+		public static string GetPrirezaGeometryMetadataRelativePath(DataReference entity, IReadDataModel project)
+		{
+			return new PrirezaGeometryDataEntityReader(entity, project).PrirezaGeometryMetadataRelativePath;
+		}
+
+		public static void SetPrirezaGeometryMetadataRelativePath(DataReference entity, string PrirezaGeometryMetadataRelativePath, Project project)
+		{
+			new PrirezaGeometryDataEntityWriter(entity, project).PrirezaGeometryMetadataRelativePath = PrirezaGeometryMetadataRelativePath;
+		}
+
+		public static string GetPrirezaGeometryFileRelativePath(DataReference entity, IReadDataModel project)
+		{
+			return new PrirezaGeometryDataEntityReader(entity, project).PrirezaGeometryFileRelativePath;
+		}
+
+		public static void SetPrirezaGeometryFileRelativePath(DataReference entity, string PrirezaGeometryFileRelativePath, Project project)
+		{
+			new PrirezaGeometryDataEntityWriter(entity, project).PrirezaGeometryFileRelativePath = PrirezaGeometryFileRelativePath;
+		}
+
+	}
+
+	[System.CodeDom.Compiler.GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
+	public class PrirezaGeometryDataEntityWriter : PrirezaGeometryDataEntityReader
+	{
+		readonly Project _project;
+
+		public PrirezaGeometryDataEntityWriter(DataReference entityReference, Project project)
+			: base(entityReference, project)
+		{
+			_project = project;
+		}
+
+		public new string PrirezaGeometryAcisRelativePath
+		{
+			get
+			{
+				return base.PrirezaGeometryAcisRelativePath;
+			}
+			set
+			{
+				Dictionary<string, object> props = new Dictionary<string, object>();
+				props.Add("PrirezaGeometryAcisRelativePath", value);
+				_project.SetProperties(_entity, props);
+			}
+		}
+
+		public new string PrirezaGeometryMetadataRelativePath
+		{
+			get
+			{
+				return base.PrirezaGeometryMetadataRelativePath;
+			}
+			set
+			{
+				Dictionary<string, object> props = new Dictionary<string, object>();
+				props.Add("PrirezaGeometryMetadataRelativePath", value);
+				_project.SetProperties(_entity, props);
+			}
+		}
+
+		public new string PrirezaGeometryFileRelativePath
+		{
+			get
+			{
+				return base.PrirezaGeometryFileRelativePath;
+			}
+			set
+			{
+				Dictionary<string, object> props = new Dictionary<string, object>();
+				props.Add("PrirezaGeometryFileRelativePath", value);
+				_project.SetProperties(_entity, props);
+			}
+		}
+
+	}
+}
+
+namespace Melmedex.Prireza.AddinProductBase.Geom.Data
+{
+	[System.CodeDom.Compiler.GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
+	public class PrirezaGeometryManagerDataProviderEntityReader
+	{
+		protected readonly DataReference _entity;
+		readonly IReadDataModel _project;
+
+		public const string TypeString = "PrirezaGeometryManagerDataProvider";
+
+		public PrirezaGeometryManagerDataProviderEntityReader(DataReference entityReference, IReadDataModel project)
+		{
+			if (entityReference.Type != TypeString)
+				throw new ArgumentException("entityReference",
+					"Expected entity of type PrirezaGeometryManagerDataProvider, got " + entityReference.DataIdentifier);
+
+			_entity = entityReference;
+			_project = project;
+		}
+	}
+
+	[System.CodeDom.Compiler.GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
+	public class PrirezaGeometryManagerDataProviderEntityWriter : PrirezaGeometryManagerDataProviderEntityReader
+	{
+		readonly Project _project;
+
+		public PrirezaGeometryManagerDataProviderEntityWriter(DataReference entityReference, Project project)
+			: base(entityReference, project)
+		{
+			_project = project;
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using System.CodeDom.Compiler;
+using Melmedex.Core;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.ProjectSystem;
+using Melmedex.Core.DataSpecs;
+using Melmedex.Core.PacFramework;
+
+namespace Melviren.Prireza.AddinProductBase.Geom.Data
+{
+    [GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
+	public class PrirezaCADDataProviderEntityReader {
+	
+		public const string TypeString = "PrirezaCADDataProvider";
+		
+		protected readonly DataReference _entity;
+		private readonly IReadDataModel _project;
+		
+		public PrirezaCADDataProviderEntityReader(DataReference entityReference, IReadDataModel project)
+		{
+		    if (entityReference.Type != PrirezaCADDataProviderEntityReader.TypeString) {
+		        throw new System.ArgumentException("entityReference", "Expected entity of type PrirezaCADDataProvider, got " + entityReference.DataIdentifier.ToString());
+		    }
+		    _entity = entityReference;
+		    _project = project;
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using System.CodeDom.Compiler;
+using Melmedex.Core;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.ProjectSystem;
+using Melmedex.Core.DataSpecs;
+using Melmedex.Core.PacFramework;
+
+namespace Melviren.Prireza.AddinProductBase.Geom.Data
+{
+    [GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
+	public class PrirezaMaterialTransferDataProviderEntityReader {
+	
+		public const string TypeString = "PrirezaMaterialTransferDataProvider";
+		
+		protected readonly DataReference _entity;
+		private readonly IReadDataModel _project;
+		
+		public PrirezaMaterialTransferDataProviderEntityReader(DataReference entityReference, IReadDataModel project)
+		{
+		    if (entityReference.Type != PrirezaMaterialTransferDataProviderEntityReader.TypeString) {
+		        throw new System.ArgumentException("entityReference", "Expected entity of type PrirezaMaterialTransferDataProvider, got " + entityReference.DataIdentifier.ToString());
+		    }
+		    _entity = entityReference;
+		    _project = project;
+		}
+	}
+}
