@@ -6,7 +6,7 @@ using Melmedex.Prireza.AddinProductBase.Data.Interfaces;
 using Melmedex.Prireza.AddinProductBase.Util;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
-using Melmedex.Core.Project;
+using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Prireza.CoreDotNet.IO;
 
 namespace Melmedex.Prireza.AddinProductBase

@@ -69,7 +69,7 @@ namespace Melmedex.Prireza.AddinProductBase.Commands
 		}
 		
 		[GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
-		public static Output<System.Guid> InvokeAsync(IProtectedContext context, Core.ProgressMonitoring.IProgressMonitor progressMonitor, DataReference Entity, string DataType) {
+		public static Output<System.Guid> InvokeAsync(IProtectedContext context, IProgressMonitor progressMonitor, DataReference Entity, string DataType) {
 			var command = new AcquireDataConnectionCommand();
 			command.SetEntity(Entity);
 			command.SetDataType(DataType);

@@ -1,10 +1,8 @@
 using System;
 using Melviren.Prireza.AddinProductBase.Geom.Data;
 using Melmedex.Core.Commands;
-using Melmedex.Core.Database;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.ProgressMonitoring;
-using Melmedex.Core.Utility;
 
 namespace Melmedex.Prireza.AddinProductBase.Commands
 {

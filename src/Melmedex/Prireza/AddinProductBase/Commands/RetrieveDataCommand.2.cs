@@ -4,10 +4,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Melmedex.Core.Commands;
-using Melmedex.Core.Database;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.ProgressMonitoring;
-using Melmedex.Core.Utility;
 
 namespace Melmedex.Prireza.AddinProductBase.Commands
 {

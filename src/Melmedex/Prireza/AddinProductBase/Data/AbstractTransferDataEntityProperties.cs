@@ -3,9 +3,6 @@ using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.Project;
-using Melmedex.Core.Registry;
-using Melmedex.Core.Database;
 
 namespace Melmedex.Prireza.AddinProductBase.Data
 {

@@ -1,4 +1,3 @@
-using Melviren.Utilities;
 using Melmedex.Prireza.CoreDotNet.IO;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;

@@ -10,7 +10,6 @@ using Melmedex.Core.Commands;
 using Melmedex.Prireza.Core.Debug;
 using Melmedex.Prireza.Core.Exceptions;
 using Melmedex.Prireza.Core.AddinEnv;
-using Melmedex.Core.DataModel.EditCommands;
 using Melmedex.Core.DataModel;
 using Melmedex.Prireza.AddinProductBase.Geom.Data;
 using Melmedex.Utilities.Collections;

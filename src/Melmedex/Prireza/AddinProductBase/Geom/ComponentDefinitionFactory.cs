@@ -8,7 +8,6 @@ using Melmedex.Prireza.Core.Debug;
 using Melmedex.Prireza.Core.Exceptions;
 using Melmedex.Core.Addins;
 using Melmedex.Core.Locale;
-using Melmedex.Sif.Core.AddinEnv;
 
 namespace Melmedex.Prireza.AddinProductBase.Geom
 {

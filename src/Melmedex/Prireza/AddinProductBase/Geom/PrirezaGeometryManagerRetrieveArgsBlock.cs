@@ -1,7 +1,5 @@
 using Melmedex.Prireza.AddinProductBase.Data;
 using Melmedex.Prireza.CoreDotNet.IO;
-using Melmedex.Prireza.Core.Commands;
-using Melmedex.Prireza.Core.DataModel;
 
 namespace Melmedex.Prireza.AddinProductBase.Geom
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ComponentType= Melmedex.Prireza.CoreDotNet.ComponentType;
+using ComponentType= Melmedex.Prireza.AddinProductBase.ComponentType;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Prireza.AddinProductBase.Data;
 using Melmedex.Core.Commands;

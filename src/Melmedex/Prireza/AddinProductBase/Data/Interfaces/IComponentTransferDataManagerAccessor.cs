@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using Melmedex.Prireza.AddinProductBase.Data;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.DataObjects;
-using Melmedex.Core.Registry;
 using Melmedex.Prireza.Core.Data;
-using Melmedex.Core.Database;
 using Melmedex.Core.DataModel;
 
 namespace Melmedex.Prireza.AddinProductBase.Data.Interfaces

@@ -1,12 +1,9 @@
 using System.Xml;
 using Melmedex.Core.Data.Entities;
-using Melmedex.Core.Data.Providers;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.Commands;
-using Melmedex.Core.Data.Providers.Attributes;
 using Melmedex.Core.Data.Entities.Attributes;
-using Melmedex.Core.Scripting;
 
 using Melmedex.Prireza.CoreDotNet.IO;
 using Melmedex.Prireza.Core.AddinEnv;

@@ -1,14 +1,10 @@
 using System;
 using Melmedex.Prireza.CoreDotNet.IO;
-using Melmedex.Prireza.CoreDotNet.FileInterchange;
-using Melmedex.Core.Data.Providers;
 using Melmedex.Core.Data.Entities;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.Commands;
-using Melmedex.Core.Data.Providers.Attributes;
 using Melmedex.Core.Data.Entities.Attributes;
-using Melmedex.Core.Utilities.IO;
 using Melmedex.Prireza.Core.AddinEnv;
 using Melmedex.Prireza.AddinProductBase.Data;
 

@@ -4,10 +4,7 @@ using Melmedex.Prireza.Core.AddinEnv;
 using Melmedex.Prireza.AddinProductBase.Data;
 using Melmedex.Prireza.AddinProductBase.Data.Interfaces;
 using Melmedex.Core.Data.Entities;
-using Melmedex.Core.Data.Providers;
 using Melmedex.Core.Commands;
-using Melmedex.Prireza.CoreDotNet.FileInterchange;
-using Melmedex.Core.Utilities.IO;
 using Melmedex.Prireza.CoreDotNet.IO;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
@@ -15,81 +12,6 @@ using Melmedex.Core.DataModel.ProjectSystem;
 
 namespace Melmedex.Prireza.AddinProductBase.Geom.Data
 {
-	[System.CodeDom.Compiler.GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
-	public class PrirezaGeometryDataEntityReader
-	{
-		protected readonly DataReference _entity;
-		readonly IReadDataModel _project;
-
-		public const string TypeString = "PrirezaGeometryData";
-
-		public PrirezaGeometryDataEntityReader(DataReference entityReference, IReadDataModel project)
-		{
-			if (entityReference.Type != TypeString)
-				throw new ArgumentException("entityReference",
-					"Expected entity of type PrirezaGeometryData, got " + entityReference.DataIdentifier);
-
-			_entity = entityReference;
-			_project = project;
-		}
-
-
-		public string PrirezaGeometryAcisRelativePath
-		{
-			get
-			{
-				return  (string) _project.GetProperty(_entity, "PrirezaGeometryAcisRelativePath");
-			}
-		}
-		
-		public string PrirezaGeometryMetadataRelativePath
-		{
-			get
-			{
-				return  (string) _project.GetProperty(_entity, "PrirezaGeometryMetadataRelativePath");
-			}
-		}
-		
-		public string PrirezaGeometryFileRelativePath
-		{
-			get
-			{
-				return  (string) _project.GetProperty(_entity, "PrirezaGeometryFileRelativePath");
-			}
-		}
-
-		public static string GetPrirezaGeometryAcisRelativePath(DataReference entity, IReadDataModel project)
-		{
-			return new PrirezaGeometryDataEntityReader(entity, project).PrirezaGeometryAcisRelativePath;
-		}
-
-		public static void SetPrirezaGeometryAcisRelativePath(DataReference entity, string PrirezaGeometryAcisRelativePath, Project project)
-		{
-			new PrirezaGeometryDataEntityWriter(entity, project).PrirezaGeometryAcisRelativePath = PrirezaGeometryAcisRelativePath;
-		}
-
-		public static string GetPrirezaGeometryMetadataRelativePath(DataReference entity, IReadDataModel project)
-		{
-			return new PrirezaGeometryDataEntityReader(entity, project).PrirezaGeometryMetadataRelativePath;
-		}
-
-		public static void SetPrirezaGeometryMetadataRelativePath(DataReference entity, string PrirezaGeometryMetadataRelativePath, Project project)
-		{
-			new PrirezaGeometryDataEntityWriter(entity, project).PrirezaGeometryMetadataRelativePath = PrirezaGeometryMetadataRelativePath;
-		}
-
-		public static string GetPrirezaGeometryFileRelativePath(DataReference entity, IReadDataModel project)
-		{
-			return new PrirezaGeometryDataEntityReader(entity, project).PrirezaGeometryFileRelativePath;
-		}
-
-		public static void SetPrirezaGeometryFileRelativePath(DataReference entity, string PrirezaGeometryFileRelativePath, Project project)
-		{
-			new PrirezaGeometryDataEntityWriter(entity, project).PrirezaGeometryFileRelativePath = PrirezaGeometryFileRelativePath;
-		}
-
-	}
-
 	[System.CodeDom.Compiler.GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
 	public class PrirezaGeometryDataEntityWriter : PrirezaGeometryDataEntityReader
 	{
@@ -154,7 +76,7 @@ namespace Melmedex.Prireza.AddinProductBase.Geom.Data
 		protected readonly DataReference _entity;
 		readonly IReadDataModel _project;
 
-		public const string TypeString = "PrirezaGeometryManagerDataProvider";
+		public const string TypeString = "PrirezaGeometryManagerDataObject";
 
 		public PrirezaGeometryManagerDataProviderEntityReader(DataReference entityReference, IReadDataModel project)
 		{

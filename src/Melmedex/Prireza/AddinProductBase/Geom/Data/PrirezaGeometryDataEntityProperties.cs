@@ -1,10 +1,6 @@
 using Melmedex.Prireza.CoreDotNet;
-using Melmedex.Prireza.CoreDotNet.ModuleObjects;
-using Melmedex.Prireza.CoreDotNet.ModuleObjects.BuiltInTypes;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
-using Melmedex.Core.IO.FileSystem;
-using Melmedex.Core.ProductDataModel;
 using System.CodeDom.Compiler;
 
 namespace Melmedex.Prireza.AddinProductBase.Geom.Data

@@ -2,8 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 
 using Melmedex.Prireza.AddinProductBase.Data;
-using Melmedex.Prireza.Core.Commands;
-using Melmedex.Prireza.Core.DataModel;
 using Melmedex.Prireza.Core.Util;
 using Melmedex.Prireza.Core.AddinEnv;
 using Melmedex.Core.DataModel;

@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Xml;
 
 using Melmedex.Prireza.AddinProductBase.Data;
-using Melmedex.Prireza.Core.DataModel;
 using Melmedex.Prireza.Core.Util;
 using Melmedex.Prireza.Core.AddinEnv;
 using Melmedex.Core.Commands;
@@ -12,7 +11,6 @@ using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
 using Melmedex.Prireza.CoreDotNet.IO;
-using Melmedex.Prireza.Core.AddinEnv.ProjectSerialization;
 
 namespace Melmedex.Prireza.AddinProductBase.Geom.Data
 {

@@ -6,7 +6,6 @@ using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
 using Melmedex.Prireza.CoreDotNet.IO;
 using Melmedex.Core.Commands;
-using Melmedex.Prireza.Core.General;
 
 namespace Melviren.Prireza.AddinProductBase.Geom.Data
 {

@@ -1,8 +1,5 @@
-using Melmedex.Core.Project;
 using Melmedex.Core.DataModel;
-using Melmedex.Core.Registry;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.Database;
 
 namespace Melviren.Prireza.AddinProductBase.Geom.Data
 {

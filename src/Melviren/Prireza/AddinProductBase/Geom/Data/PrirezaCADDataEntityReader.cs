@@ -3,14 +3,13 @@ using Melmedex.Core;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.PacFramework;
 
 namespace Melviren.Prireza.AddinProductBase.Geom.Data
 {
     [GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
 	public class PrirezaCADDataEntityReader {
 	
-		public const string TypeString = "PrirezaCADData";
+		public const string TypeString = "PrirezaCADDataEntity";
 		
 		protected readonly DataReference _entity;
 		private readonly IReadDataModel _project;

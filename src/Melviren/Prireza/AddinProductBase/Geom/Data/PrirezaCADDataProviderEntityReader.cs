@@ -3,14 +3,13 @@ using Melmedex.Core;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.PacFramework;
 
 namespace Melviren.Prireza.AddinProductBase.Geom.Data
 {
     [GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
 	public class PrirezaCADDataProviderEntityReader {
 	
-		public const string TypeString = "PrirezaCADDataProvider";
+		public const string TypeString = "PrirezaCADObject";
 		
 		protected readonly DataReference _entity;
 		private readonly IReadDataModel _project;

@@ -1,6 +1,5 @@
 using Melmedex.Prireza.AddinProductBase.Data;
 using Melmedex.Prireza.Core.AddinEnv;
-using Melmedex.Prireza.Core.EngineeringData;
 using Melmedex.Prireza.Core.Util;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;

@@ -1,8 +1,6 @@
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.Registry;
-using Melmedex.Core.Database;
 
 namespace Melviren.Prireza.AddinProductBase.Geom.Data
 {
