@@ -7,7 +7,6 @@ using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Events;
 using Melmedex.Prireza.AddinProductBase;
 using Melmedex.Prireza.AddinProductBase.Commands;
 using Melmedex.Prireza.AddinProductBase.Data.Interfaces;

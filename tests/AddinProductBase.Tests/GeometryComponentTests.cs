@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using Melmedex.Core.Addins;
-using Melmedex.Prireza.AddinProductBase;
 using Melmedex.Prireza.AddinProductBase.Geom;
 using Melmedex.Prireza.AddinProductBase.SampleImpl;
 using Xunit;

@@ -8,7 +8,6 @@ using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.Events;
 using Melmedex.Prireza.AddinProductBase;
 using Melmedex.Prireza.AddinProductBase.Commands;
-using Melmedex.Prireza.AddinProductBase.Data;
 using Melmedex.Prireza.AddinProductBase.Data.Interfaces;
 using Melmedex.Prireza.AddinProductBase.Em;
 using Melmedex.Prireza.Core.Exceptions;
