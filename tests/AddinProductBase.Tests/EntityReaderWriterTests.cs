@@ -98,10 +98,17 @@ namespace AddinProductBase.Tests
             DataReference cad = new PrirezaCADDataEntity("data", "dir", _container).GetDataReference();
             DataReference material = new PrirezaMaterialTransferDataEntity("data", "dir", _container).GetDataReference();
 
-            Assert.Throws<ArgumentException>(() => new PrirezaGeometryDataEntityReader(cad, _test.Project));
-            Assert.Throws<ArgumentException>(() => new PrirezaMaterialTransferDataEntityReader(cad, _test.Project));
-            Assert.Throws<ArgumentException>(() => new PrirezaCADDataEntityReader(material, _test.Project));
-            Assert.Throws<ArgumentException>(() => new PrirezaCADDataProviderEntityReader(cad, _test.Project));
+            Refused(() => new PrirezaGeometryDataEntityReader(cad, _test.Project), PrirezaGeometryDataEntityReader.TypeString);
+            Refused(() => new PrirezaMaterialTransferDataEntityReader(cad, _test.Project), PrirezaMaterialTransferDataEntityReader.TypeString);
+            Refused(() => new PrirezaCADDataEntityReader(material, _test.Project), PrirezaCADDataEntityReader.TypeString);
+            Refused(() => new PrirezaCADDataProviderEntityReader(cad, _test.Project), PrirezaCADDataProviderEntityReader.TypeString);
+            Refused(() => new PrirezaMaterialTransferDataProviderEntityReader(cad, _test.Project), PrirezaMaterialTransferDataProviderEntityReader.TypeString);
+            Refused(() => new PrirezaGeometryManagerDataProviderEntityReader(cad, _test.Project), PrirezaGeometryManagerDataProviderEntityReader.TypeString);
+        }
+
+        private static void Refused(Action createReader, string expectedType)
+        {
+            Assert.Contains("Expected entity of type " + expectedType + ",", Assert.Throws<ArgumentException>(createReader).Message);
         }
 
         private DataReference Provider(Melmedex.Prireza.AddinProductBase.SampleImpl.AbstractTransferOutputDefinition output)

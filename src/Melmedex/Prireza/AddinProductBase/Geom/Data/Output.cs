@@ -82,7 +82,7 @@ namespace Melmedex.Prireza.AddinProductBase.Geom.Data
 		{
 			if (entityReference.Type != TypeString)
 				throw new ArgumentException("entityReference",
-					"Expected entity of type PrirezaGeometryManagerDataProvider, got " + entityReference.DataIdentifier);
+					"Expected entity of type PrirezaGeometryManagerDataObject, got " + entityReference.DataIdentifier);
 
 			_entity = entityReference;
 			_project = project;
