@@ -76,11 +76,13 @@ namespace AddinProductBase.Tests
             Assert.Equal(new[] { "", "", "" }, new[] { block.AcisFile, block.MetadataFile, block.PrirezaGeometryFile });
         }
 
-        [Fact]
-        public void MaterialByGuidFileIsRewrittenForTheDownstreamSystem()
+        [Theory]
+        [InlineData("=true", "=false")]
+        [InlineData("= true", "= false")]
+        public void MaterialByGuidFileIsRewrittenForTheDownstreamSystem(string flag, string clearedFlag)
         {
             string original = FilesPath("part.AnstSys");
-            File.WriteAllText(original, "Units=mm\nExportMaterialAssignmentByGUID=true\nBodies=1\n");
+            File.WriteAllText(original, "Units=mm\nExportMaterialAssignmentByGUID" + flag + "\nBodies=1\n");
             GeometryFileEntity geometry = new GeometryFileEntity(_container) { GeometryFilePath = original };
 
             MelmedexGeometryFileDataBlock block = (MelmedexGeometryFileDataBlock)Single(6)
@@ -88,8 +90,8 @@ namespace AddinProductBase.Tests
 
             string rewritten = FilesPath("part.to.DOWN.AnstSys");
             Assert.Equal(rewritten, block.GeometryFile);
-            Assert.Equal("Units=mm\nExportMaterialAssignmentByGUID=false\nBodies=1\n", File.ReadAllText(rewritten));
-            Assert.Equal("Units=mm\nExportMaterialAssignmentByGUID=true\nBodies=1\n", File.ReadAllText(original));
+            Assert.Equal("Units=mm\nExportMaterialAssignmentByGUID" + clearedFlag + "\nBodies=1\n", File.ReadAllText(rewritten));
+            Assert.Equal("Units=mm\nExportMaterialAssignmentByGUID" + flag + "\nBodies=1\n", File.ReadAllText(original));
             Assert.Equal(rewritten, block.Options["GeometryFilePath"]);
             Assert.Equal("part.to.DOWN.AnstSys", block.Options["_geometryFileRelativePath"]);
         }

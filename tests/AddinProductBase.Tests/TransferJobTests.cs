@@ -11,6 +11,7 @@ using Melmedex.Prireza.AddinProductBase.Commands;
 using Melmedex.Prireza.AddinProductBase.Data.Interfaces;
 using Melmedex.Prireza.AddinProductBase.Em;
 using Melmedex.Prireza.Core.Exceptions;
+using Melviren.Prireza.AddinProductBase.Geom.Data;
 using Xunit;
 
 namespace AddinProductBase.Tests
@@ -184,6 +185,11 @@ namespace AddinProductBase.Tests
             string text = ConvertAbstractTransferDataToTextInvoker.InvokeAndWait(_test.Context, data);
 
             Assert.EndsWith("--- File Contents --------------------------------------\n" + File.ReadAllText((string)properties["Location"]), text);
+
+            DataReference notRetrieved = new PrirezaMaterialTransferDataEntity("data", "none", _containers[0]).GetDataReference();
+            string notRetrievedText = ConvertAbstractTransferDataToTextInvoker.InvokeAndWait(_test.Context, notRetrieved);
+            Assert.Contains("EntityType = PrirezaMatML31", notRetrievedText);
+            Assert.DoesNotContain("--- File Contents", notRetrievedText);
         }
 
         [Fact]

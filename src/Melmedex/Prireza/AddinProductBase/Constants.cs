@@ -171,13 +171,12 @@ namespace Melmedex.Prireza.AddinProductBase
             };
 
             /// <summary>
-            /// Both members share the value 0, so Hold and Release cannot be told apart at run time
-            /// and switches on this enum cannot have cases for both.
+            /// Hold and Release have distinct values, so they can be told apart at run time.
             /// </summary>
             public enum enumCADLicensing
             {
                 eCADLicensing_Hold = 0,
-                eCADLicensing_Release = 0
+                eCADLicensing_Release = 1
             };
 
             /// <summary>

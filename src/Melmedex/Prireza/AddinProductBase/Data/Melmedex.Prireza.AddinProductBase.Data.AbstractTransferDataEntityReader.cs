@@ -34,7 +34,7 @@ namespace Melmedex.Prireza.AddinProductBase.Data {
     public AbstractTransferDataEntityReader(DataReference entityReference, IReadDataModel project) {
       System.Diagnostics.Debug.Assert(project != null, "project == null");
       if ((entityReference.Type != TypeString)) {
-        throw new System.ArgumentException("entityReference", ("Expected entity of type AbstractTransferData, got " + entityReference.DataIdentifier));
+        throw new System.ArgumentException(("Expected entity of type AbstractTransferData, got " + entityReference.DataIdentifier), "entityReference");
       }
       this._entity = entityReference;
       this._project = project;

@@ -144,9 +144,10 @@ namespace Melmedex.Prireza.AddinProductBase.Geom
         }
 
         /// <summary>
-        /// Returns the index just past the first "=" that follows ExportMaterialAssignmentByGUID,
-        /// or -1. For example, in "ExportMaterialAssignmentByGUID=true" it returns 31. The "=" does
-        /// not have to be next to the name; any later "=" in the text matches.
+        /// Returns the index of the value after the first "=" that follows
+        /// ExportMaterialAssignmentByGUID and any whitespace after it, or -1. For example, in
+        /// "ExportMaterialAssignmentByGUID=true" it returns 31. The "=" does not have to be next to
+        /// the name; any later "=" in the text matches.
         /// </summary>
         private int GetMatlGuidArgIndex(string strBlk)
         {
@@ -161,6 +162,10 @@ namespace Melmedex.Prireza.AddinProductBase.Geom
                 if (nEqIndex >= nArgValStart)
                 {
                     nArgStartIndex = nEqIndex + 1;
+                    while (nArgStartIndex < strBlk.Length && char.IsWhiteSpace(strBlk[nArgStartIndex]))
+                    {
+                        nArgStartIndex++;
+                    }
                 }
             }
 
@@ -170,9 +175,8 @@ namespace Melmedex.Prireza.AddinProductBase.Geom
         
 
         /// <summary>
-        /// Reads exactly five characters after the "=", so "false" parses. "true" only parses when
-        /// the next character keeps the five characters convertible, such as trailing whitespace;
-        /// otherwise the FormatException is logged and the result is false.
+        /// Reads the letters of the value, so "true" and "false" parse whatever non-letter follows
+        /// them; any other value logs the FormatException and the result is false.
         /// </summary>
         private bool IsMaterialAssignmentByGUID(string strBlk)
         {
@@ -183,9 +187,7 @@ namespace Melmedex.Prireza.AddinProductBase.Geom
             {
                 try
                 {
-                    // Substring throws ArgumentOutOfRangeException when fewer than five characters
-                    // remain after the "=", which is treated as not assigned by GUID.
-                    bMatlByGuid = Convert.ToBoolean(strBlk.Substring(nArgIndex, 5));
+                    bMatlByGuid = Convert.ToBoolean(new string(strBlk.Skip(nArgIndex).TakeWhile(char.IsLetter).ToArray()));
                 }
                 catch (ArgumentOutOfRangeException ex)
                 {
@@ -206,7 +208,7 @@ namespace Melmedex.Prireza.AddinProductBase.Geom
         }
 
         /// <summary>
-        /// Replaces the four characters after the "=" with "false". This is only called once
+        /// Replaces the four characters of the value with "false". This is only called once
         /// IsMaterialAssignmentByGUID has returned true, so those four characters are assumed to be
         /// "true".
         /// </summary>

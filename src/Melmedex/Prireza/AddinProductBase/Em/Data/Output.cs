@@ -16,8 +16,8 @@ namespace Melmedex.Prireza.AddinProductBase.Em.Data
 		public PrirezaForceAndMomentDataObjectEntityReader(DataReference entityReference, IReadDataModel project)
 		{
 			if (entityReference.Type != TypeString)
-				throw new ArgumentException("entityReference",
-					"Expected entity of type PrirezaForceAndMomentDataObject, got " + entityReference.DataIdentifier);
+				throw new ArgumentException(
+					"Expected entity of type PrirezaForceAndMomentDataObject, got " + entityReference.DataIdentifier, "entityReference");
 
 			_entity = entityReference;
 			_project = project;
@@ -47,8 +47,8 @@ namespace Melmedex.Prireza.AddinProductBase.Em.Data
 		public PrirezaForceDataObjectEntityReader(DataReference entityReference, IReadDataModel project)
 		{
 			if (entityReference.Type != TypeString)
-				throw new ArgumentException("entityReference",
-					"Expected entity of type PrirezaForceDataObject, got " + entityReference.DataIdentifier);
+				throw new ArgumentException(
+					"Expected entity of type PrirezaForceDataObject, got " + entityReference.DataIdentifier, "entityReference");
 
 			_entity = entityReference;
 			_project = project;
@@ -78,8 +78,8 @@ namespace Melmedex.Prireza.AddinProductBase.Em.Data
 		public EMSolutionOutputDataEntityReader(DataReference entityReference, IReadDataModel project)
 		{
 			if (entityReference.Type != TypeString)
-				throw new ArgumentException("entityReference",
-					"Expected entity of type EMSolutionOutputData, got " + entityReference.DataIdentifier);
+				throw new ArgumentException(
+					"Expected entity of type EMSolutionOutputData, got " + entityReference.DataIdentifier, "entityReference");
 
 			_entity = entityReference;
 			_project = project;
@@ -173,8 +173,8 @@ namespace Melmedex.Prireza.AddinProductBase.Em.Data
 		public PrirezaHeatLossDataObjectEntityReader(DataReference entityReference, IReadDataModel project)
 		{
 			if (entityReference.Type != TypeString)
-				throw new ArgumentException("entityReference",
-					"Expected entity of type PrirezaHeatLossDataObject, got " + entityReference.DataIdentifier);
+				throw new ArgumentException(
+					"Expected entity of type PrirezaHeatLossDataObject, got " + entityReference.DataIdentifier, "entityReference");
 
 			_entity = entityReference;
 			_project = project;

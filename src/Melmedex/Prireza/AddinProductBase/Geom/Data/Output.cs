@@ -81,8 +81,8 @@ namespace Melmedex.Prireza.AddinProductBase.Geom.Data
 		public PrirezaGeometryManagerDataProviderEntityReader(DataReference entityReference, IReadDataModel project)
 		{
 			if (entityReference.Type != TypeString)
-				throw new ArgumentException("entityReference",
-					"Expected entity of type PrirezaGeometryManagerDataObject, got " + entityReference.DataIdentifier);
+				throw new ArgumentException(
+					"Expected entity of type PrirezaGeometryManagerDataObject, got " + entityReference.DataIdentifier, "entityReference");
 
 			_entity = entityReference;
 			_project = project;

@@ -21,8 +21,8 @@ namespace Melmedex.Prireza.AddinProductBase.Geom.Data
         public PrirezaGeometryDataEntityReader(DataReference entityReference, IReadDataModel project)
         {
             if (entityReference.Type != TypeString)
-                throw new ArgumentException("entityReference", "Expected entity of type " + TypeString +
-                    ", got " + entityReference.DataIdentifier);
+                throw new ArgumentException("Expected entity of type " + TypeString +
+                    ", got " + entityReference.DataIdentifier, "entityReference");
             _entity = entityReference;
             _project = project;
         }

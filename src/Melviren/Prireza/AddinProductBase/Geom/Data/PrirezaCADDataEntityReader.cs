@@ -17,7 +17,7 @@ namespace Melviren.Prireza.AddinProductBase.Geom.Data
 		public PrirezaCADDataEntityReader(DataReference entityReference, IReadDataModel project)
 		{
 		    if (entityReference.Type != PrirezaCADDataEntityReader.TypeString) {
-		        throw new System.ArgumentException("entityReference", "Expected entity of type PrirezaCADDataEntity, got " + entityReference.DataIdentifier.ToString());
+		        throw new System.ArgumentException("Expected entity of type PrirezaCADDataEntity, got " + entityReference.DataIdentifier.ToString(), "entityReference");
 		    }
 		    _entity = entityReference;
 		    _project = project;

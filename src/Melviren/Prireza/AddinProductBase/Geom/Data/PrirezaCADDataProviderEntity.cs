@@ -70,10 +70,9 @@ namespace Melviren.Prireza.AddinProductBase.Geom.Data
                         if (2 == splitString.Length)
                         {
                             string strAfterSplitting = splitString[1]; //this should be '"28ea9c92e80dfd62995eb854a4b46d7ad91259d1:EDComp@"MELMEDEX.MechanicalEDSI"'
-                            // Trimming strips only leading and trailing spaces, quotes and '@', so
-                            // any text after the identifier must already be limited to those
-                            // characters.
-                            string refreshCompRefString = strAfterSplitting.Trim(new char[] { ' ', '"', '@' }); //this should be 28ea9c92e80dfd62995eb854a4b46d7ad91259d1:EDComp
+                            // The text from the '@' on names the component's type and is dropped
+                            // before the spaces and quotes around the identifier are trimmed.
+                            string refreshCompRefString = strAfterSplitting.Split('@')[0].Trim(new char[] { ' ', '"', '@' }); //this should be 28ea9c92e80dfd62995eb854a4b46d7ad91259d1:EDComp
                             DataIdentifier newCompIdent = null;
                             if (DataIdentifier.TryParse(refreshCompRefString, out newCompIdent))
                             {

@@ -33,7 +33,11 @@ namespace Melviren.Prireza.AddinProductBase.Geom.Data
         {
             //override default behavior to include file contents
             string baseText = base.ConvertToText(context);
-            // Throws if the material file does not yet exist.
+            // Before the material file has been retrieved there are no contents to add.
+            if (!File.Exists(Location))
+            {
+                return baseText;
+            }
             string fileContents = "\n--- File Contents --------------------------------------\n" + File.ReadAllText(Location);
             return baseText + fileContents;
         }

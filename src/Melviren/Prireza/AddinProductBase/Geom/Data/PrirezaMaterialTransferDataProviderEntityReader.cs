@@ -17,7 +17,7 @@ namespace Melviren.Prireza.AddinProductBase.Geom.Data
 		public PrirezaMaterialTransferDataProviderEntityReader(DataReference entityReference, IReadDataModel project)
 		{
 		    if (entityReference.Type != PrirezaMaterialTransferDataProviderEntityReader.TypeString) {
-		        throw new System.ArgumentException("entityReference", "Expected entity of type MatML31, got " + entityReference.DataIdentifier.ToString());
+		        throw new System.ArgumentException("Expected entity of type MatML31, got " + entityReference.DataIdentifier.ToString(), "entityReference");
 		    }
 		    _entity = entityReference;
 		    _project = project;
