@@ -189,10 +189,6 @@ namespace Melmedex.Prireza.AddinProductBase.Geom
                 {
                     bMatlByGuid = Convert.ToBoolean(new string(strBlk.Skip(nArgIndex).TakeWhile(char.IsLetter).ToArray()));
                 }
-                catch (ArgumentOutOfRangeException ex)
-                {
-                    Logger.Log(MessageSeverityLevel.ENGINEERING, "IsMaterialAssignmentByGUID() Message = " + ex.Message + "\n");
-                }
                 catch (FormatException ex)
                 {
                     Logger.Log(MessageSeverityLevel.ENGINEERING, "IsMaterialAssignmentByGUID() Message = " + ex.Message + "\n");

@@ -72,7 +72,7 @@ namespace Melviren.Prireza.AddinProductBase.Geom.Data
                             string strAfterSplitting = splitString[1]; //this should be '"28ea9c92e80dfd62995eb854a4b46d7ad91259d1:EDComp@"MELMEDEX.MechanicalEDSI"'
                             // The text from the '@' on names the component's type and is dropped
                             // before the spaces and quotes around the identifier are trimmed.
-                            string refreshCompRefString = strAfterSplitting.Split('@')[0].Trim(new char[] { ' ', '"', '@' }); //this should be 28ea9c92e80dfd62995eb854a4b46d7ad91259d1:EDComp
+                            string refreshCompRefString = strAfterSplitting.Split('@')[0].Trim(new char[] { ' ', '"' }); //this should be 28ea9c92e80dfd62995eb854a4b46d7ad91259d1:EDComp
                             DataIdentifier newCompIdent = null;
                             if (DataIdentifier.TryParse(refreshCompRefString, out newCompIdent))
                             {
