@@ -32,10 +32,7 @@ namespace Melmedex.Prireza.AddinProductBase.Em.Data
         string absDesktopProjectPath = system.GetDesktopProjectPath(context);
         string relDesktopProjectPath = Addin.PathRelativeToProjectFiles(absDesktopProjectPath);
 
-        EMSolutionOutputRetrieveArgsBlock emRetreiveArgsBlock = 
-            new EMSolutionOutputRetrieveArgsBlock(transferDataStorageDirectory, relDesktopProjectPath);
-
-		return emRetreiveArgsBlock;
+		return new EMSolutionOutputRetrieveArgsBlock(transferDataStorageDirectory, relDesktopProjectPath);
 	    }
 
         public override AbstractTransferDataEntity CreateTransferDataEntity(

@@ -29,17 +29,17 @@ namespace Melmedex.Prireza.AddinProductBase.Geom.Data
 
         public string PrirezaGeometryAcisRelativePath
         {
-            get { return (string)(object)_project.GetProperty(_entity, "PrirezaGeometryAcisRelativePath"); }
+            get { return (string)_project.GetProperty(_entity, "PrirezaGeometryAcisRelativePath"); }
         }
 
         public string PrirezaGeometryMetadataRelativePath
         {
-            get { return (string)(object)_project.GetProperty(_entity, "PrirezaGeometryMetadataRelativePath"); }
+            get { return (string)_project.GetProperty(_entity, "PrirezaGeometryMetadataRelativePath"); }
         }
 
         public string PrirezaGeometryFileRelativePath
         {
-            get { return (string)(object)_project.GetProperty(_entity, "PrirezaGeometryFileRelativePath"); }
+            get { return (string)_project.GetProperty(_entity, "PrirezaGeometryFileRelativePath"); }
         }
 
         /// <summary>

@@ -51,9 +51,7 @@ namespace Melviren.Prireza.AddinProductBase.Geom.Data
             string projectDir = Path.GetFullPath(systemInfo.GetDesktopProjectPath(context));
             using (context.ContainerWriteLock(Container.ContainerReference))
             {
-                PrirezaMaterialTransferDataEntity entity = new  PrirezaMaterialTransferDataEntity("PrirezaMatML31Instance", Addin.PathRelativeToProjectFiles(absTransferDataStorageDirectory), Container);
-
-                return entity;
+                return new PrirezaMaterialTransferDataEntity("PrirezaMatML31Instance", Addin.PathRelativeToProjectFiles(absTransferDataStorageDirectory), Container);
             }
         }
     }
